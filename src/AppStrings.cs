@@ -8,13 +8,6 @@ using System.Web.Services;
 using System.ComponentModel;
 using System.CodeDom.Compiler;
 using System.Diagnostics.CodeAnalysis;
-using iTextSharp.text;
-using iTextSharp.text.xml;
-using iTextSharp.text.pdf;
-using iTextSharp.text.io;
-using iTextSharp.text.html;
-using iTextSharp.text.pdf.qrcode;
-using iTextSharp.text.pdf.parser;
 
 public sealed class AppStrings
 {

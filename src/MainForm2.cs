@@ -536,7 +536,7 @@ public sealed class MainForm2 : Form
 
                         // Uses a fixed pattern rather than the pattern box. It looks at the first
                         // match and up to 50 following ones and keeps the largest value.
-                        match = Regex.Match(text, "Check Code: ([0-9a-z]+)");
+                        match = Regex.Match(text, "Check Code: (?<p2>[0-9a-z]+)");
                         if (match.Success)
                         {
                             decimal maxValue = Convert.ToDecimal(match.Groups["p2"].Value);
