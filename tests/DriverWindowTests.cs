@@ -13,8 +13,11 @@ public class DriverWindowTests : WindowTest
 
     public DriverWindowTests()
     {
-        window.Show();
-        Application.DoEvents();
+        Assert.Empty(Answering(() =>
+        {
+            window.Show();
+            Application.DoEvents();
+        }));
         rows = Get<FlowLayoutPanel>(window, "panelBG");
     }
 

@@ -15,8 +15,8 @@ public class ImportRulesTests : WindowTest
 
     public ImportRulesTests()
     {
-        ImportWindowTests.AddCompany("Alpha Co", "91110108MA01A2B3C4");
-        ImportWindowTests.AddCompany("Delta Co", "91500000MA60X1Y2Z3");
+        AddCompany("Alpha Co", "91110108MA01A2B3C4");
+        AddCompany("Delta Co", "91500000MA60X1Y2Z3");
         ConfigStore config = new ConfigStore();
         config.SetCompanyName("Alpha Co");
         config.Save();
@@ -25,9 +25,8 @@ public class ImportRulesTests : WindowTest
 
     private bool Import(string pdf, out List<string> shown)
     {
-        Assert.True((bool)Call(window, "LoadRegexRules"));
         bool result = false;
-        shown = Answering(() => result = window.ProcessPdf(pdf));
+        shown = Answering(() => result = (bool)Call(window, "LoadRegexRules") && window.ProcessPdf(pdf));
         return result;
     }
 

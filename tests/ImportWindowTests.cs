@@ -1,5 +1,4 @@
 using System;
-using System.Data;
 using System.IO;
 using System.Linq;
 using System.Windows.Forms;
@@ -7,19 +6,14 @@ using Xunit;
 
 public class ImportWindowTests : WindowTest
 {
-    internal static void AddCompany(string name, string taxNumber)
-    {
-        DataAccess dataAccess = new DataAccess();
-        DataTable companies = dataAccess.GetUsertitl("F");
-        companies.Rows.Add(name, taxNumber);
-        dataAccess.SaveUsertitl("F", companies);
-    }
-
     private static MainForm2 OpenWindow()
     {
         MainForm2 window = new MainForm2();
-        window.Show();
-        Application.DoEvents();
+        Assert.Empty(Answering(() =>
+        {
+            window.Show();
+            Application.DoEvents();
+        }));
         return window;
     }
 

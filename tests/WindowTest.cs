@@ -1,5 +1,6 @@
 using System;
 using System.Collections.Generic;
+using System.Data;
 using System.IO;
 using System.Linq;
 using System.Reflection;
@@ -30,6 +31,14 @@ public abstract class WindowTest : IDisposable
             form.Dispose();
         }
         Directory.Delete(Work, true);
+    }
+
+    protected static void AddCompany(string name, string taxNumber)
+    {
+        DataAccess dataAccess = new DataAccess();
+        DataTable companies = dataAccess.GetUsertitl("F");
+        companies.Rows.Add(name, taxNumber);
+        dataAccess.SaveUsertitl("F", companies);
     }
 
     /// <summary>
