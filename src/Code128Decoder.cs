@@ -72,9 +72,10 @@ public sealed class Code128Decoder
     /// Each call consumes one symbol pattern and advances the running state held in the ref
     /// arguments. It returns the matched table index, or 106 when the stop pattern passes the
     /// check. It returns -2 when the check fails, and -1 for no match or a null or shorter-than-6
-    /// symbol. Both -1 and -2 reset the state.
+    /// symbol. Both -1 and -2 reset the state. lastSwitch holds the last symbol's value when that
+    /// symbol switched the set, and 0 otherwise.
     /// </summary>
-    private static int DecodeEanOrUpc128(string symbol, ref string upc_ean_result, ref uint strSum, ref char codeType, ref int checkpos)
+    private static int DecodeEanOrUpc128(string symbol, ref string upc_ean_result, ref uint strSum, ref char codeType, ref int checkpos, ref int lastSwitch)
     {
         string[] strArray = new string[] { 
             StringLookup.abl(-1542635695), StringLookup.abl(-1542635866), StringLookup.abl(-1542635845), StringLookup.abl(-1542635896), StringLookup.abl(-1542635875), StringLookup.abl(-1542635886), StringLookup.abl(-1542635801), StringLookup.abl(-1542635788), StringLookup.abl(-1542635831), StringLookup.abl(-1542635810), 
@@ -108,10 +109,16 @@ public sealed class Code128Decoder
                     try
                     {
                         int length = upc_ean_result.Length;
-                        if (length > 1)
+                        if (length > 1 || (lastSwitch > 0 && length > 0))
                         {
                             char ch;
-                            if (codeType == 'C')
+                            if (lastSwitch > 0)
+                            {
+                                // A check symbol whose value switches the set added no data, so it
+                                // is taken from lastSwitch.
+                                ch = (char) (lastSwitch + 0x20);
+                            }
+                            else if (codeType == 'C')
                             {
                                 // In set C the check symbol was appended as two digits, so they
                                 // are parsed back and shifted by 32 into character form.
@@ -141,6 +148,7 @@ public sealed class Code128Decoder
                     upc_ean_result = string.Empty;
                     strSum = 0;
                     checkpos = 0;
+                    lastSwitch = 0;
                     return -2;
                 }
                 // Start patterns 103 to 105 begin a new symbol in set A, B or C and seed the sum
@@ -179,6 +187,7 @@ public sealed class Code128Decoder
                         codeType = ch2;
                         flag = true;
                     }
+                    lastSwitch = flag ? i : 0;
                     if (!flag)
                     {
                         if (codeType == 'C')
@@ -201,6 +210,7 @@ public sealed class Code128Decoder
         upc_ean_result = string.Empty;
         strSum = 0;
         checkpos = 0;
+        lastSwitch = 0;
         return -1;
     }
 }

@@ -1,5 +1,6 @@
 using System;
 using System.Collections.Generic;
+using System.Security;
 using System.Text;
 using System.Xml;
 
@@ -98,20 +99,21 @@ public sealed class DocumentRecord : RecordBase
   {
     StringBuilder stringBuilder = new StringBuilder ( 100 );
     stringBuilder.Append ( StringLookup.abl ( -1542642221 ) );
+    // The fields go in the order the XML constructor reads them, their text escaped for XML.
     stringBuilder.Append ( StringLookup.abl ( -1542642307 ) );
-    stringBuilder.Append ( this.pe );
+    stringBuilder.Append ( SecurityElement.Escape ( this.pe ) );
     stringBuilder.Append ( StringLookup.abl ( -1542642318 ) );
     stringBuilder.Append ( StringLookup.abl ( -1542642368 ) );
-    stringBuilder.Append ( this.pf );
+    stringBuilder.Append ( SecurityElement.Escape ( this.pf ) );
     stringBuilder.Append ( StringLookup.abl ( -1542642348 ) );
     stringBuilder.Append ( StringLookup.abl ( -1542642519 ) );
-    stringBuilder.Append ( this.pf );
+    stringBuilder.Append ( SecurityElement.Escape ( this.pj ) );
     stringBuilder.Append ( StringLookup.abl ( -1542642499 ) );
     stringBuilder.Append ( StringLookup.abl ( -1542642510 ) );
-    stringBuilder.Append ( this.pf );
+    stringBuilder.Append ( this.pg );
     stringBuilder.Append ( StringLookup.abl ( -1542642555 ) );
     stringBuilder.Append ( StringLookup.abl ( -1542642535 ) );
-    stringBuilder.Append ( this.pf );
+    stringBuilder.Append ( SecurityElement.Escape ( this.pi ) );
     stringBuilder.Append ( StringLookup.abl ( -1542642451 ) );
     stringBuilder.Append ( StringLookup.abl ( -1542642395 ) );
     return stringBuilder.ToString ();

@@ -64,6 +64,11 @@ public sealed class MainForm : Form
                     ((ItemRowControl)(object)this.panelBG.Controls[i]).SetRowData(rowData);
                     ((ItemRowControl)(object)this.panelBG.Controls[i]).Visible = true;
                 }
+                // Rows left over from a longer list are hidden.
+                for (; i < this.panelBG.Controls.Count; i = (i + 1))
+                {
+                    this.panelBG.Controls[i].Visible = false;
+                }
             }
 
             return;

@@ -238,19 +238,20 @@ public sealed class MainForm2 : Form
                         //处理文件
                         progressBar1.Value = Math.Min(progressBar1.Value + 1, progressBar1.Maximum);
                         progressBar1.Refresh();
-                        // Every processed file leaves the source folder. File.Move throws if the
+                        // Every processed file leaves the source folder: an imported one for the
+                        // repeat folder, any other for the no-code folder. File.Move throws if the
                         // subfolder already holds that name, and the catch below then ends the
                         // whole run; files moved before that stay moved.
                         if (ProcessPdf(file.FullName))
                         {
-                            DirectoryHelper.EnsureExists(noCodeFolder);
-                            File.Move(file.FullName, Path.Combine(noCodeFolder, file.Name));
+                            DirectoryHelper.EnsureExists(repeatFolder);
+                            File.Move(file.FullName, Path.Combine(repeatFolder, file.Name));
                             successCount++;
                         }
                         else
                         {
-                            DirectoryHelper.EnsureExists(repeatFolder);
-                            File.Move(file.FullName, Path.Combine(repeatFolder, file.Name));
+                            DirectoryHelper.EnsureExists(noCodeFolder);
+                            File.Move(file.FullName, Path.Combine(noCodeFolder, file.Name));
                             failCount++;
                         }
                     }
@@ -287,9 +288,16 @@ public sealed class MainForm2 : Form
             // Only the first page is read. The document is closed before parsing so the later copy
             // and move do not run against an open document.
             Spire.Pdf.PdfDocument document = new Spire.Pdf.PdfDocument(filePath);
-            var pageText = document.Pages[0].ExtractText();
-            document.Close();
-            document.Dispose();
+            string pageText;
+            try
+            {
+                pageText = document.Pages[0].ExtractText();
+            }
+            finally
+            {
+                document.Close();
+                document.Dispose();
+            }
             // A page with no text counts as having no code, and the result stays false.
             if (pageText.Length > 0)
             {

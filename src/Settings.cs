@@ -241,7 +241,7 @@ public sealed class Settings
 						{
 							return;
 						}
-						this.quantity = (decimal)Convert.ToInt32(value);
+						this.quantity = Convert.ToDecimal(value);
 						return;
 					}
 					else
@@ -276,7 +276,7 @@ public sealed class Settings
 					{
 						return;
 					}
-					this.weight = (decimal)Convert.ToInt16(value);
+					this.weight = Convert.ToDecimal(value);
 					return;
 				}
 			}

@@ -46,6 +46,7 @@ public class DriverWindowTests : WindowTest
         Assert.Equal(LightBlue, second.BackColor);
         Assert.Equal(SystemColors.Control, first.BackColor);
         Assert.Equal(new[] { "1", "HD-2001" }, RowTexts(0).Take(2));
+        Assert.Equal(new[] { true, true, true, false }, rows.Controls.Cast<Control>().Take(4).Select(row => row.Visible));
 
         Control label = rows.Controls[1].Controls[2];
         typeof(Control).GetMethod("OnClick", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(label, new object[] { EventArgs.Empty });

@@ -1,6 +1,7 @@
 using System;
 using System.Data;
 using System.Data.SqlClient;
+using System.Security;
 using System.Text;
 using System.Xml;
 
@@ -38,15 +39,17 @@ namespace QuaneNex.WebEntity
             parameter.Size = this.GetSize();
             // The stored value is converted to the CLR type for the SQL type. Values read from XML
             // are strings, so Convert parses them with the current culture. Types not listed here
-            // get a null value.
+            // get a null value. A database null, which ToSerialString writes as empty text, stays a
+            // database null for the numeric and date types.
+            bool dbNull = Convert.IsDBNull(this.GetValue()) || string.Empty.Equals(this.GetValue());
             switch (parameter.SqlDbType)
             {
                 case SqlDbType.BigInt:
-                    parameter.Value = Convert.ToInt64(this.GetValue());
+                    parameter.Value = dbNull ? DBNull.Value : (object) Convert.ToInt64(this.GetValue());
                     return parameter;
 
                 case SqlDbType.Int:
-                    parameter.Value = Convert.ToInt32(this.GetValue());
+                    parameter.Value = dbNull ? DBNull.Value : (object) Convert.ToInt32(this.GetValue());
                     return parameter;
 
                 case SqlDbType.NText:
@@ -59,21 +62,21 @@ namespace QuaneNex.WebEntity
                     return parameter;
 
                 case SqlDbType.Float:
-                    parameter.Value = Convert.ToSingle(this.GetValue());
+                    parameter.Value = dbNull ? DBNull.Value : (object) Convert.ToDouble(this.GetValue());
                     return parameter;
 
                 case SqlDbType.Decimal:
-                    parameter.Value = Convert.ToDecimal(this.GetValue());
+                    parameter.Value = dbNull ? DBNull.Value : (object) Convert.ToDecimal(this.GetValue());
                     return parameter;
 
                 case SqlDbType.DateTime:
                 case SqlDbType.Date:
                 case SqlDbType.DateTime2:
-                    parameter.Value = Convert.ToDateTime(this.GetValue());
+                    parameter.Value = dbNull ? DBNull.Value : (object) Convert.ToDateTime(this.GetValue());
                     return parameter;
 
                 case SqlDbType.SmallInt:
-                    parameter.Value = Convert.ToInt16(this.GetValue());
+                    parameter.Value = dbNull ? DBNull.Value : (object) Convert.ToInt16(this.GetValue());
                     return parameter;
             }
             parameter.Value = null;
@@ -141,8 +144,7 @@ namespace QuaneNex.WebEntity
                 }
                 if (str2 == StringLookup.abl(-1542643695))
                 {
-                    // Parsed as Int16, so a size above 32767 throws OverflowException.
-                    parameter.paraLen = Convert.ToInt16(innerText);
+                    parameter.paraLen = Convert.ToInt32(innerText);
                     continue;
                 }
                 if (str2 == StringLookup.abl(-1542643607))
@@ -178,7 +180,7 @@ namespace QuaneNex.WebEntity
                 }
                 if (str2 == StringLookup.abl(-1542643695))
                 {
-                    parameter.paraLen = Convert.ToInt16(innerText);
+                    parameter.paraLen = Convert.ToInt32(innerText);
                     continue;
                 }
                 if (str2 == StringLookup.abl(-1542643607))
@@ -195,21 +197,21 @@ namespace QuaneNex.WebEntity
         }
 
         /// <summary>
-        /// Writes name, size, value and type in that order, with the type as its integer. The value
-        /// must be set, since a null value throws on ToString.
+        /// Writes name, size, value and type in that order, with the type as its integer and the
+        /// texts escaped for XML. The value must be set, since a null value throws on ToString.
         /// </summary>
         public string ToSerialString()
         {
             StringBuilder builder = new StringBuilder(50);
             builder.Append(StringLookup.abl(-1542643591));
             builder.Append(StringLookup.abl(-1542643597));
-            builder.Append(this.paraName);
+            builder.Append(SecurityElement.Escape(this.paraName));
             builder.Append(StringLookup.abl(-1542643643));
             builder.Append(StringLookup.abl(-1542643624));
             builder.Append(this.paraLen);
             builder.Append(StringLookup.abl(-1542643630));
             builder.Append(StringLookup.abl(-1542641755));
-            builder.Append(this.paraVal.ToString());
+            builder.Append(SecurityElement.Escape(this.paraVal.ToString()));
             builder.Append(StringLookup.abl(-1542641729));
             builder.Append(StringLookup.abl(-1542641742));
             builder.Append(((int) this.sqlDbType).ToString());
