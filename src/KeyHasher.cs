@@ -4,7 +4,7 @@
 /// </summary>
 public static class KeyHasher
 {
-    public static uint agp(string text)
+    public static uint ComputeStringHash(string text)
     {
         uint hash = 2166136261u;
         if (text != null)

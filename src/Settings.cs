@@ -199,7 +199,7 @@ public sealed class Settings
 
 	public void ApplyValue(string key, string value)
 	{
-		uint hash = KeyHasher.agp(key);
+		uint hash = KeyHasher.ComputeStringHash(key);
 		if (hash <= 1596004128u)
 		{
 			if (hash <= 672267607u)
