@@ -1,4 +1,3 @@
-using QuaneNex.WebEntity;
 using System;
 using System.Diagnostics;
 
@@ -16,23 +15,22 @@ public sealed class Code128Decoder
         {
             if (zxingResult.StartsWith(StringLookup.abl(-1542637278)))
             {
-                string str2 = string.Empty;
-                string str3 = string.Empty;
+                string digits = string.Empty;
+                string letters = string.Empty;
                 // Pairs are read from index 1, so a final unpaired character is ignored.
                 for (int i = 1; i < (zxingResult.Length - 1); i += 2)
                 {
-                    str3 = str3 + zxingResult[i].ToString();
-                    str2 = str2 + zxingResult[i + 1].ToString();
+                    letters = letters + zxingResult[i].ToString();
+                    digits = digits + zxingResult[i + 1].ToString();
                 }
-                int length = str2.Length;
-                switch (length)
+                switch (digits.Length)
                 {
                     case 2:
                     {
-                        string[] strArray2 = new string[] { StringLookup.abl(-1542635571), StringLookup.abl(-1542635578), StringLookup.abl(-1542635553), StringLookup.abl(-1542635568) };
+                        string[] twoDigitTable = new string[] { StringLookup.abl(-1542635571), StringLookup.abl(-1542635578), StringLookup.abl(-1542635553), StringLookup.abl(-1542635568) };
                         // Two digits select an entry by value modulo 4; for example "37" gives 37
                         // % 4 = 1.
-                        if (str3 != strArray2[(Convert.ToInt32(str2) % 4)])
+                        if (letters != twoDigitTable[Convert.ToInt32(digits) % 4])
                         {
                             return string.Empty;
                         }
@@ -40,15 +38,15 @@ public sealed class Code128Decoder
                     }
                     case 5:
                     {
-                        uint num3 = 0;
-                        for (int j = 0; j < str2.Length; j++)
+                        uint checksum = 0;
+                        for (int j = 0; j < digits.Length; j++)
                         {
                             // Weights alternate 3, 9 starting from the first digit. "12345" gives
                             // 3+18+9+36+15 = 81, so entry 81 % 10 = 1.
-                            num3 = num3 + (Convert.ToUInt32(str2.Substring(j, 1)) * ((uint) (((j & 1) != 0) ? 9 : 3)));
+                            checksum = checksum + (Convert.ToUInt32(digits.Substring(j, 1)) * ((j & 1) != 0 ? 9u : 3u));
                         }
-                        string[] strArray3 = new string[] { StringLookup.abl(-1542635735), StringLookup.abl(-1542635715), StringLookup.abl(-1542635727), StringLookup.abl(-1542635771), StringLookup.abl(-1542635751), StringLookup.abl(-1542635667), StringLookup.abl(-1542635679), StringLookup.abl(-1542635659), StringLookup.abl(-1542635703), StringLookup.abl(-1542635683) };
-                        if (str3 != strArray3[num3 % 10])
+                        string[] fiveDigitTable = new string[] { StringLookup.abl(-1542635735), StringLookup.abl(-1542635715), StringLookup.abl(-1542635727), StringLookup.abl(-1542635771), StringLookup.abl(-1542635751), StringLookup.abl(-1542635667), StringLookup.abl(-1542635679), StringLookup.abl(-1542635659), StringLookup.abl(-1542635703), StringLookup.abl(-1542635683) };
+                        if (letters != fiveDigitTable[checksum % 10])
                         {
                             return string.Empty;
                         }
@@ -58,7 +56,7 @@ public sealed class Code128Decoder
                         return string.Empty;
                 }
                 // Only the prefix and the digits are returned; the other string is dropped.
-                return (StringLookup.abl(-1542637278) + str2);
+                return StringLookup.abl(-1542637278) + digits;
             }
         }
         catch (Exception exception)
@@ -77,7 +75,7 @@ public sealed class Code128Decoder
     /// </summary>
     private static int DecodeEanOrUpc128(string symbol, ref string upc_ean_result, ref uint strSum, ref char codeType, ref int checkpos, ref int lastSwitch)
     {
-        string[] strArray = new string[] { 
+        string[] patterns = new string[] { 
             StringLookup.abl(-1542635695), StringLookup.abl(-1542635866), StringLookup.abl(-1542635845), StringLookup.abl(-1542635896), StringLookup.abl(-1542635875), StringLookup.abl(-1542635886), StringLookup.abl(-1542635801), StringLookup.abl(-1542635788), StringLookup.abl(-1542635831), StringLookup.abl(-1542635810), 
             StringLookup.abl(-1542635821), StringLookup.abl(-1542636000), StringLookup.abl(-1542635979), StringLookup.abl(-1542636022), StringLookup.abl(-1542636001), StringLookup.abl(-1542635924), StringLookup.abl(-1542635935), StringLookup.abl(-1542635914), StringLookup.abl(-1542635957), StringLookup.abl(-1542635944), 
             StringLookup.abl(-1542636115), StringLookup.abl(-1542636126), StringLookup.abl(-1542636105), StringLookup.abl(-1542636156), StringLookup.abl(-1542636135), StringLookup.abl(-1542636050), StringLookup.abl(-1542636061), StringLookup.abl(-1542636048), StringLookup.abl(-1542636091), StringLookup.abl(-1542636070), 
@@ -94,9 +92,9 @@ public sealed class Code128Decoder
         {
             // The first entry the symbol starts with wins, so table order matters where one
             // pattern is a prefix of another.
-            for (int i = 0; i < strArray.Length; i++)
+            for (int i = 0; i < patterns.Length; i++)
             {
-                if (!symbol.StartsWith(strArray[i]))
+                if (!symbol.StartsWith(patterns[i]))
                 {
                     continue;
                 }
@@ -104,39 +102,39 @@ public sealed class Code128Decoder
                 // taken out of the sum, and the remainder mod 103 must equal it. Example: start B
                 // (104), 'A' (33) at position 1, check 34 at position 2. The sum is 104+33+68 =
                 // 205, then 205-68 = 137, and 137 % 103 = 34.
-                if (i == 0x6a)
+                if (i == 106)
                 {
                     try
                     {
                         int length = upc_ean_result.Length;
                         if (length > 1 || (lastSwitch > 0 && length > 0))
                         {
-                            char ch;
+                            char checkChar;
                             if (lastSwitch > 0)
                             {
                                 // A check symbol whose value switches the set added no data, so it
                                 // is taken from lastSwitch.
-                                ch = (char) (lastSwitch + 0x20);
+                                checkChar = (char) (lastSwitch + 32);
                             }
                             else if (codeType == 'C')
                             {
                                 // In set C the check symbol was appended as two digits, so they
                                 // are parsed back and shifted by 32 into character form.
-                                ch = (char) (Convert.ToInt32(upc_ean_result.Substring(length - 2)) + 0x20);
+                                checkChar = (char) (Convert.ToInt32(upc_ean_result.Substring(length - 2)) + 32);
                                 upc_ean_result = upc_ean_result.Substring(0, length - 2);
                             }
                             else
                             {
-                                ch = upc_ean_result[length - 1];
+                                checkChar = upc_ean_result[length - 1];
                                 upc_ean_result = upc_ean_result.Substring(0, length - 1);
                             }
-                            uint num3 = (uint) ((ch - '\x0020') * checkpos);
-                            if (strSum > num3)
+                            uint checkShare = (uint) ((checkChar - ' ') * checkpos);
+                            if (strSum > checkShare)
                             {
-                                strSum = (strSum - num3) % 0x67;
-                                if (ch == (ushort) (strSum + 0x20))
+                                strSum = (strSum - checkShare) % 103;
+                                if (checkChar == strSum + 32)
                                 {
-                                    return 0x6a;
+                                    return 106;
                                 }
                             }
                         }
@@ -153,42 +151,42 @@ public sealed class Code128Decoder
                 }
                 // Start patterns 103 to 105 begin a new symbol in set A, B or C and seed the sum
                 // with their own value.
-                if (i >= 0x67)
+                if (i >= 103)
                 {
                     upc_ean_result = string.Empty;
                     strSum = (uint) i;
-                    codeType = (char) (0x41 + (i - 0x67));
+                    codeType = (char) ('A' + i - 103);
                 }
                 else if (strSum > 0)
                 {
                     // Reached only after a start pattern has set strSum; data before a start is
                     // ignored apart from the return value.
-                    bool flag = false;
-                    char ch2 = codeType;
+                    bool switched = false;
+                    char newCodeType = codeType;
                     switch (i)
                     {
-                        case 0x63:
-                            ch2 = 'C';
+                        case 99:
+                            newCodeType = 'C';
                             break;
 
                         case 100:
-                            ch2 = 'B';
+                            newCodeType = 'B';
                             break;
 
-                        case 0x65:
-                            ch2 = 'A';
+                        case 101:
+                            newCodeType = 'A';
                             break;
                     }
                     // A switch pattern naming a different set only changes codeType. One naming
                     // the current set is appended as data. Either way it counts toward the
                     // checksum.
-                    if (codeType != ch2)
+                    if (codeType != newCodeType)
                     {
-                        codeType = ch2;
-                        flag = true;
+                        codeType = newCodeType;
+                        switched = true;
                     }
-                    lastSwitch = flag ? i : 0;
-                    if (!flag)
+                    lastSwitch = switched ? i : 0;
+                    if (!switched)
                     {
                         if (codeType == 'C')
                         {
@@ -196,7 +194,7 @@ public sealed class Code128Decoder
                         }
                         else
                         {
-                            upc_ean_result = upc_ean_result + ((char) (i + 0x20));
+                            upc_ean_result = upc_ean_result + ((char) (i + 32));
                         }
                     }
                     // Every symbol after the start, whether switch or data, is weighted by its
