@@ -48,7 +48,7 @@ public sealed class MainForm : Form
             {
                 // Row i fills the i-th child of panelBG, so the panel's child order must match the
                 // row order, and more rows than child controls throws into the catch below.
-                for (i = 0; i < dtl.Rows.Count; i = (i + 1))
+                for (i = 0; i < dtl.Rows.Count; i++)
                 {
                     dr = dtl.Rows[i];
                     rowData = new ItemRowData();
@@ -61,11 +61,11 @@ public sealed class MainForm : Form
                     rowData.Tax = dr[StringLookup.GetCode(-1542642775)].ToString();
                     rowData.Remark = dr[StringLookup.GetCode(-1542642754)].ToString();
                     rowData.Extra = dr[StringLookup.GetCode(-1542642768)].ToString();
-                    ((ItemRowControl)(object)this.panelBG.Controls[i]).SetRowData(rowData);
-                    ((ItemRowControl)(object)this.panelBG.Controls[i]).Visible = true;
+                    ((ItemRowControl)this.panelBG.Controls[i]).SetRowData(rowData);
+                    this.panelBG.Controls[i].Visible = true;
                 }
                 // Rows left over from a longer list are hidden.
-                for (; i < this.panelBG.Controls.Count; i = (i + 1))
+                for (; i < this.panelBG.Controls.Count; i++)
                 {
                     this.panelBG.Controls[i].Visible = false;
                 }
@@ -90,11 +90,11 @@ public sealed class MainForm : Form
     /// Every row starts hidden and only rows filled by ShowList become visible; the first category
     /// is then loaded by default.
     /// </summary>
-    private void Form1_Shown2(object sender, EventArgs e)
+    private void MainForm_Shown(object sender, EventArgs e)
     {
-        for (int i = 0; i < this.panelBG.Controls.Count; i = (i + 1))
+        for (int i = 0; i < this.panelBG.Controls.Count; i++)
         {
-            if ((object)this.panelBG.Controls[i] is ItemRowControl)
+            if (this.panelBG.Controls[i] is ItemRowControl)
             {
                 this.panelBG.Controls[i].Visible = false;
             }
@@ -123,7 +123,7 @@ public sealed class MainForm : Form
     {
         // Focus events can come from a control nested inside a row; then its parent is coloured
         // instead, one level up only.
-        if ((object)((Control)sender).Parent != (object)this.panelBG)
+        if (((Control)sender).Parent != this.panelBG)
         {
             ((Control)sender).Parent.BackColor = this.BackBlue;
             return;
@@ -134,7 +134,7 @@ public sealed class MainForm : Form
 
     private void ScannerDriver_Leave(object sender, EventArgs e)
     {
-        if ((object)((Control)sender).Parent != (object)this.panelBG)
+        if (((Control)sender).Parent != this.panelBG)
         {
             ((Control)sender).Parent.BackColor = Color.White;
             return;
@@ -381,7 +381,7 @@ public sealed class MainForm : Form
         this.Name = StringLookup.GetCode(-1542643159);
         this.StartPosition = System.Windows.Forms.FormStartPosition.CenterScreen;
         this.Text = StringLookup.GetCode(-1542643145);
-        this.Shown += new System.EventHandler(this.Form1_Shown2);
+        this.Shown += new System.EventHandler(this.MainForm_Shown);
         this.menuWindow.ResumeLayout(false);
         this.menuWindow.PerformLayout();
         this.panelBG.ResumeLayout(false);
