@@ -14,13 +14,13 @@ public sealed class DocumentRecord : RecordBase
   public DocumentRecord ()
   {
     this.items = new List<RecordItem> ( 10 );
-    this.pe = this.pe.Replace ( StringLookup.abl ( -1542713690 ), string.Empty );
+    this.id = this.id.Replace ( StringLookup.abl ( -1542713690 ), string.Empty );
   }
 
   public DocumentRecord ( string id )
   {
     // A null id throws here.
-    this.pe = id.Replace ( StringLookup.abl ( -1542713690 ), string.Empty );
+    this.id = id.Replace ( StringLookup.abl ( -1542713690 ), string.Empty );
     this.items = new List<RecordItem> ( 10 );
   }
 
@@ -42,13 +42,13 @@ public sealed class DocumentRecord : RecordBase
       string text = xmlNode.InnerText;
       string nodeName = xmlNode.Name.ToUpper ();
       if ( nodeName == StringLookup.abl ( -1542642381 ) )
-        this.pe = text;
+        this.id = text;
       else if ( nodeName == StringLookup.abl ( -1542642426 ) )
         this.pf = text;
       else if ( nodeName == StringLookup.abl ( -1542642408 ) )
         this.pj = text;
       else if ( nodeName == StringLookup.abl ( -1542642414 ) )
-        this.pg = Convert.ToDateTime ( text );
+        this.date = Convert.ToDateTime ( text );
       else if ( nodeName == StringLookup.abl ( -1542642325 ) )
         this.pi = text;
     }
@@ -101,7 +101,7 @@ public sealed class DocumentRecord : RecordBase
     stringBuilder.Append ( StringLookup.abl ( -1542642221 ) );
     // The fields go in the order the XML constructor reads them, their text escaped for XML.
     stringBuilder.Append ( StringLookup.abl ( -1542642307 ) );
-    stringBuilder.Append ( SecurityElement.Escape ( this.pe ) );
+    stringBuilder.Append ( SecurityElement.Escape ( this.id ) );
     stringBuilder.Append ( StringLookup.abl ( -1542642318 ) );
     stringBuilder.Append ( StringLookup.abl ( -1542642368 ) );
     stringBuilder.Append ( SecurityElement.Escape ( this.pf ) );
@@ -110,7 +110,7 @@ public sealed class DocumentRecord : RecordBase
     stringBuilder.Append ( SecurityElement.Escape ( this.pj ) );
     stringBuilder.Append ( StringLookup.abl ( -1542642499 ) );
     stringBuilder.Append ( StringLookup.abl ( -1542642510 ) );
-    stringBuilder.Append ( this.pg );
+    stringBuilder.Append ( this.date );
     stringBuilder.Append ( StringLookup.abl ( -1542642555 ) );
     stringBuilder.Append ( StringLookup.abl ( -1542642535 ) );
     stringBuilder.Append ( SecurityElement.Escape ( this.pi ) );

@@ -1,13 +1,13 @@
 using System;
 
 /// <summary>
-/// Base of the records that write themselves as XML. A new record starts with a fresh id in pe.
+/// Base of the records that write themselves as XML. A new record starts with a fresh id.
 /// </summary>
 public abstract class RecordBase
 {
-    protected string pe = Guid.NewGuid().ToString();
+    protected string id = Guid.NewGuid().ToString();
     protected string pf = string.Empty;
-    protected DateTime pg;
+    protected DateTime date;
     protected string pi = string.Empty;
     protected string pj = string.Empty;
 

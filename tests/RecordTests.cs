@@ -70,7 +70,7 @@ public class RecordTests
         DateTime date = new DateTime(2019, 8, 15);
         Set(record, "pf", "Alpha");
         Set(record, "pj", "Beta & Co");
-        Set(record, "pg", date);
+        Set(record, "date", date);
         Set(record, "pi", "Gamma");
         string xml = record.ToXml();
         foreach (string text in new[] { "id-1", "Alpha", "Beta &amp; Co", date.ToString(), "Gamma" })
