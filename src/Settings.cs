@@ -212,7 +212,7 @@ public sealed class Settings
 						{
 							return;
 						}
-						if (!(key == StringLookup.abl(-1542715539)))
+						if (key != StringLookup.abl(-1542715539))
 						{
 							return;
 						}
@@ -221,7 +221,7 @@ public sealed class Settings
 					}
 					else
 					{
-						if (!(key == StringLookup.abl(-1542715572)))
+						if (key != StringLookup.abl(-1542715572))
 						{
 							return;
 						}
@@ -237,7 +237,7 @@ public sealed class Settings
 						{
 							return;
 						}
-						if (!(key == StringLookup.abl(-1542715740)))
+						if (key != StringLookup.abl(-1542715740))
 						{
 							return;
 						}
@@ -246,7 +246,7 @@ public sealed class Settings
 					}
 					else
 					{
-						if (!(key == StringLookup.abl(-1542715642)))
+						if (key != StringLookup.abl(-1542715642))
 						{
 							return;
 						}
@@ -263,7 +263,7 @@ public sealed class Settings
 					{
 						return;
 					}
-					if (!(key == StringLookup.abl(-1542715628)))
+					if (key != StringLookup.abl(-1542715628))
 					{
 						return;
 					}
@@ -272,7 +272,7 @@ public sealed class Settings
 				}
 				else
 				{
-					if (!(key == StringLookup.abl(-1542715567)))
+					if (key != StringLookup.abl(-1542715567))
 					{
 						return;
 					}
@@ -288,7 +288,7 @@ public sealed class Settings
 					{
 						return;
 					}
-					if (!(key == StringLookup.abl(-1542715727)))
+					if (key != StringLookup.abl(-1542715727))
 					{
 						return;
 					}
@@ -297,7 +297,7 @@ public sealed class Settings
 				}
 				else
 				{
-					if (!(key == StringLookup.abl(-1542715525)))
+					if (key != StringLookup.abl(-1542715525))
 					{
 						return;
 					}
@@ -316,7 +316,7 @@ public sealed class Settings
 					{
 						return;
 					}
-					if (!(key == StringLookup.abl(-1542715560)))
+					if (key != StringLookup.abl(-1542715560))
 					{
 						return;
 					}
@@ -325,7 +325,7 @@ public sealed class Settings
 				}
 				else
 				{
-					if (!(key == StringLookup.abl(-1542715552)))
+					if (key != StringLookup.abl(-1542715552))
 					{
 						return;
 					}
@@ -339,7 +339,7 @@ public sealed class Settings
 				{
 					return;
 				}
-				if (!(key == StringLookup.abl(-1542715577)))
+				if (key != StringLookup.abl(-1542715577))
 				{
 					return;
 				}
@@ -348,7 +348,7 @@ public sealed class Settings
 			}
 			else
 			{
-				if (!(key == StringLookup.abl(-1542715655)))
+				if (key != StringLookup.abl(-1542715655))
 				{
 					return;
 				}
@@ -371,7 +371,7 @@ public sealed class Settings
 				{
 					return;
 				}
-				if (!(key == StringLookup.abl(-1542715759)))
+				if (key != StringLookup.abl(-1542715759))
 				{
 					return;
 				}
@@ -380,7 +380,7 @@ public sealed class Settings
 			}
 			else
 			{
-				if (!(key == StringLookup.abl(-1542715680)))
+				if (key != StringLookup.abl(-1542715680))
 				{
 					return;
 				}
@@ -401,7 +401,7 @@ public sealed class Settings
 			{
 				return;
 			}
-			if (!(key == StringLookup.abl(-1542715713)))
+			if (key != StringLookup.abl(-1542715713))
 			{
 				return;
 			}
@@ -410,7 +410,7 @@ public sealed class Settings
 		}
 		else
 		{
-			if (!(key == StringLookup.abl(-1542715775)))
+			if (key != StringLookup.abl(-1542715775))
 			{
 				return;
 			}
