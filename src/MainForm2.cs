@@ -372,15 +372,12 @@ public sealed class MainForm2 : Form
         try
         {
             this.Cursor = Cursors.WaitCursor;
-            string token = "";
             //生成校验码
-            token = config.GetTaxNumber() + AppConfig.ServiceSuffix;
+            string token = config.GetTaxNumber() + AppConfig.ServiceSuffix;
             // The service token is the tax number plus a fixed suffix, encrypted with Crypto.Key.
             token = Crypto.Encrypt(token, Crypto.Key);
             OcrRegexService service = new OcrRegexService();
-            DataTable table;
-            DataSet dataSet;
-            dataSet = service.GetUser_OCR_Regex(token);
+            DataSet dataSet = service.GetUser_OCR_Regex(token);
             // Success is signalled by a DataSetName starting with "F"; otherwise the name carries
             // the error text shown below. An empty name makes Remove(1) throw, which lands in the
             // catch.
@@ -388,7 +385,7 @@ public sealed class MainForm2 : Form
             {
                 if (dataSet.Tables.Count > 0)
                 {
-                    table = dataSet.Tables[0];
+                    DataTable table = dataSet.Tables[0];
                     for (int i = 0; i < table.Rows.Count; i++)
                     {
                         string key = table.Rows[i]["key"].ToString();
@@ -449,7 +446,7 @@ public sealed class MainForm2 : Form
         {
             string value;
             TextBox fieldBox = (TextBox)(fieldPanel.Controls[index]);
-            (fieldBox).Tag = fieldBox.Text;//将名称提取出来
+            fieldBox.Tag = fieldBox.Text;//将名称提取出来
             if (fieldBox.Text.Trim() != string.Empty)
             {
                 value = string.Empty;
@@ -509,7 +506,7 @@ public sealed class MainForm2 : Form
                             if (match.Success)
                             {
                                 value = match.Groups["p2"].Value;//得到文本值
-                                value = value.Replace("Amount", string.Empty); ;
+                                value = value.Replace("Amount", string.Empty);
                                 // Removes every "No" substring, not only a whole word.
                                 value = value.Replace("No", string.Empty);
                                 value = value.Replace("Tax", string.Empty);

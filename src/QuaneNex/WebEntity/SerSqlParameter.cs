@@ -136,24 +136,24 @@ namespace QuaneNex.WebEntity
                 // Tag names are compared uppercased, so their case does not matter. Unknown tags
                 // are skipped. A missing tag keeps the default: empty name, size 0, null value,
                 // NVarChar. A repeated tag overwrites the earlier one.
-                string str2 = node.Name.ToUpper();
-                if (str2 == StringLookup.abl(-1542643687))
+                string tagName = node.Name.ToUpper();
+                if (tagName == StringLookup.abl(-1542643687))
                 {
                     parameter.paraName = innerText;
                     continue;
                 }
-                if (str2 == StringLookup.abl(-1542643695))
+                if (tagName == StringLookup.abl(-1542643695))
                 {
                     parameter.paraLen = Convert.ToInt32(innerText);
                     continue;
                 }
-                if (str2 == StringLookup.abl(-1542643607))
+                if (tagName == StringLookup.abl(-1542643607))
                 {
                     // The value stays a string; ToSqlParameter does the type conversion.
                     parameter.paraVal = innerText;
                     continue;
                 }
-                if (str2 == StringLookup.abl(-1542643615))
+                if (tagName == StringLookup.abl(-1542643615))
                 {
                     // The type is read as the enum's integer value, the form ToSerialString
                     // writes.
@@ -172,23 +172,23 @@ namespace QuaneNex.WebEntity
             foreach (XmlNode node in xmlNode.ChildNodes)
             {
                 string innerText = node.InnerText;
-                string str2 = node.Name.ToUpper();
-                if (str2 == StringLookup.abl(-1542643687))
+                string tagName = node.Name.ToUpper();
+                if (tagName == StringLookup.abl(-1542643687))
                 {
                     parameter.paraName = innerText;
                     continue;
                 }
-                if (str2 == StringLookup.abl(-1542643695))
+                if (tagName == StringLookup.abl(-1542643695))
                 {
                     parameter.paraLen = Convert.ToInt32(innerText);
                     continue;
                 }
-                if (str2 == StringLookup.abl(-1542643607))
+                if (tagName == StringLookup.abl(-1542643607))
                 {
                     parameter.paraVal = innerText;
                     continue;
                 }
-                if (str2 == StringLookup.abl(-1542643615))
+                if (tagName == StringLookup.abl(-1542643615))
                 {
                     parameter.sqlDbType = (SqlDbType) Convert.ToInt16(innerText);
                 }
